@@ -272,8 +272,8 @@ namespace Gartetix.DradaVo.LicenceUi
             // Reads the private static key under which Control stores Click handlers, then removes
             // the whole entry from the button's Events list, so every Click handler added before
             // this call is dropped. The notice handler is attached after this, so it is the one
-            // left.
-            object eventClick = typeof(Control).GetField("s_clickEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(aSimpleButton);
+            // left. The key is EventClick under .NET Framework and ClickEvent under Mono.
+            object eventClick = (typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
             EventHandlerList vEventHandlerList = (EventHandlerList)aSimpleButton.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aSimpleButton, null);
             vEventHandlerList.RemoveHandler(eventClick, vEventHandlerList[eventClick]);
         }
@@ -285,7 +285,7 @@ namespace Gartetix.DradaVo.LicenceUi
             if (aSimpleButton.Name == "simpleButtonDropOutlookFileCompany" ||
                 aSimpleButton.Name == "simpleButtonDropOutlookFileEmployee")
             {
-                object eventClick = typeof(Control).GetField("s_dragDropEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(aSimpleButton);
+                object eventClick = (typeof(Control).GetField("EventDragDrop", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("DragDropEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
                 EventHandlerList vEventHandlerList = (EventHandlerList)aSimpleButton.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aSimpleButton, null);
                 vEventHandlerList.RemoveHandler(eventClick, vEventHandlerList[eventClick]);
             }
