@@ -273,9 +273,9 @@ namespace Gartetix.DradaVo.LicenceUi
             // the whole entry from the button's Events list, so every Click handler added before
             // this call is dropped. The notice handler is attached after this, so it is the one
             // left. The key is EventClick under .NET Framework and ClickEvent under Mono.
-            object eventClick = (typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
+            object vEventClick = (typeof(Control).GetField("EventClick", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("ClickEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
             EventHandlerList vEventHandlerList = (EventHandlerList)aSimpleButton.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aSimpleButton, null);
-            vEventHandlerList.RemoveHandler(eventClick, vEventHandlerList[eventClick]);
+            vEventHandlerList.RemoveHandler(vEventClick, vEventHandlerList[vEventClick]);
         }
 
         private void RemoveDropEvent(SimpleButton aSimpleButton)
@@ -285,9 +285,9 @@ namespace Gartetix.DradaVo.LicenceUi
             if (aSimpleButton.Name == "simpleButtonDropOutlookFileCompany" ||
                 aSimpleButton.Name == "simpleButtonDropOutlookFileEmployee")
             {
-                object eventClick = (typeof(Control).GetField("EventDragDrop", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("DragDropEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
+                object vEventDragDrop = (typeof(Control).GetField("EventDragDrop", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("DragDropEvent", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(aSimpleButton);
                 EventHandlerList vEventHandlerList = (EventHandlerList)aSimpleButton.GetType().GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(aSimpleButton, null);
-                vEventHandlerList.RemoveHandler(eventClick, vEventHandlerList[eventClick]);
+                vEventHandlerList.RemoveHandler(vEventDragDrop, vEventHandlerList[vEventDragDrop]);
             }
         }
 
