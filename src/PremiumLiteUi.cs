@@ -315,22 +315,21 @@ namespace Gartetix.DradaVo.LicenceUi
         {
             try
             {
-                PremiumFeatureForm form = _premiumFeatureForm;
                 // The cast only works for SimpleButton senders. Any other sender throws, and the
                 // error is caught and logged below.
-                Control control = (Control)((DevExpress.XtraEditors.SimpleButton)aSender);
+                Control control = (DevExpress.XtraEditors.SimpleButton)aSender;
                 Form vParentForm = control.FindForm();
                 Point vLocation = control.Location;
                 Point vPoint = control.Parent.PointToScreen(vLocation);
                 // Moves the popup up by its own height so it sits directly above the button. For
                 // example, a button at screen y 400 and a popup 60 high gives a top of 340.
-                vPoint.Offset(0, -form.Height);
-                form.Location = vPoint;
+                vPoint.Offset(0, -_premiumFeatureForm.Height);
+                _premiumFeatureForm.Location = vPoint;
                 // Show is called only when the form is hidden, so repeated hover or focus events
                 // just move it. It is shown owned by the button's form.
-                if (!form.Visible)
+                if (!_premiumFeatureForm.Visible)
                 {
-                    form.Show(vParentForm);
+                    _premiumFeatureForm.Show(vParentForm);
                 }
             }
             catch (Exception vException)
